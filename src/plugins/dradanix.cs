@@ -877,7 +877,7 @@ namespace plugins
                 dest.ListaRps[i] = new nfse_el.tcRps();
                 
                 nfsetipos.tcInfDeclaracaoPrestacaoServico infoPrestacaoOrig =
-                    orig.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico;
+                    orig.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico;
                 
                 nfsetipos.tcInfRps rpsOrig = infoPrestacaoOrig.Rps;
 
