@@ -136,8 +136,8 @@ namespace plugins
             {
                 Log.WriteLine("Erro ao adiconar o Certificado:" + CertEx.Message);
                 
-                // E88 reports a certificate that could not be attached. This branch returns
-                // without serialising, so resposta keeps the value it had on entry.
+                // E88 reports a certificate that could not be attached. It is serialised below in
+                // place of the service's answer.
                 listaRetorno = new nfsetipos.ListaMensagemRetorno();
                 listaRetorno.MensagemRetorno = new nfsetipos.tcMensagemRetorno[1];
                 listaRetorno.MensagemRetorno[0] = new nfsetipos.tcMensagemRetorno();
@@ -151,12 +151,11 @@ namespace plugins
                 nfse2.ItemsElementName[0] =
                                   nfsetipos.ItemsChoiceType3.ListaMensagemRetorno;
                 nfse2.Items[0] = listaRetorno;
-                return;
             }
 
             // A protocol that is non-empty after trimming is the only signal of acceptance.
             // Anything else is reported through the service's message list.
-            if (respNFSe.numeroProtocolo != null &&
+            if (listaRetorno == null && respNFSe.numeroProtocolo != null &&
                 respNFSe.numeroProtocolo.Trim().Length > 0)
             {
                 nfse2.Items = new object[3];
@@ -195,7 +194,7 @@ namespace plugins
                 sw.Close();
 
             }
-            else
+            else if (listaRetorno == null)
             {
                 listaRetorno = new nfsetipos.ListaMensagemRetorno();
                 // Every service message becomes E99, with the service text kept as the message.
@@ -491,9 +490,9 @@ namespace plugins
             catch (Exception ex)
             {
                 Log.WriteLine("Nota com erro 2: catch " + ex.Message);
-                // Any parsing or file error becomes status 1 with E99, and the full exception text
-                // is placed, unescaped, inside Mensagem.
-                resposta = "<ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>1</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo><Mensagem>" + ex.ToString() + "</Mensagem><Correcao>Verficiar Log do integrador para identificar erro.</Correcao></MensagemRetorno></ListaMensagemRetorno></ConsultarLoteRpsResposta>";
+                // Any parsing or file error becomes status 1 with E99, and the exception message
+                // is placed, escaped, inside Mensagem.
+                resposta = "<ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>1</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo><Mensagem>" + System.Security.SecurityElement.Escape(ex.Message) + "</Mensagem><Correcao>Verficiar Log do integrador para identificar erro.</Correcao></MensagemRetorno></ListaMensagemRetorno></ConsultarLoteRpsResposta>";
             }
 
         }       
@@ -750,9 +749,8 @@ namespace plugins
 
         /// <summary>
         /// Answers an RPS query from the per-RPS control file, without calling the service. The
-        /// file name is built from the request's number, series and type exactly as given. Leading
-        /// zeros must therefore match those written by BeltaroConsultarLoteRps, or the file is not
-        /// found.
+        /// file name is built from the request's number, series and type, with the number passed
+        /// through Int64.Parse as BeltaroEnviarLoteRps writes it, so leading zeros do not matter.
         /// </summary>
         public void BeltaroConsultarNfseRps(BeltaroConsultarNfseRpsEnvio envio, string url,
                                          X509Certificate2 certificado, ref string resposta)
@@ -762,7 +760,7 @@ namespace plugins
             nfsetipos.ConsultarNfseRpsResposta retorno = new nfsetipos.ConsultarNfseRpsResposta();
 
             string nomeArq = envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item + "." +
-                            envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero + "." +
+                            Int64.Parse(envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero).ToString() + "." +
                             envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Serie + "." +
                             envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Tipo;
 
