@@ -2,7 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Xml;
 using issonline;
 using nfsetipos;
@@ -48,6 +54,62 @@ public static class Apoio
         livre.Stop();
         new ServicoIssonline(porta, atraso, new Dictionary<string, string> { { CNPJ, SENHA } }).Inicia();
         return "http://127.0.0.1:" + porta + "/el-nfse/RpsServiceService";
+    }
+
+    /// <summary>
+    /// Certificado de teste (CN=127.0.0.1, sem senha): o do servidor https e o do cliente.
+    /// </summary>
+    public static X509Certificate2 Certificado()
+    {
+        return new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "certificado.pfx"), "");
+    }
+
+    /// <summary>
+    /// Põe o substituto atrás de https numa porta livre de 127.0.0.1, pedindo certificado ao
+    /// cliente, e devolve a URL. Cada conexão leva uma requisição; em operacoes fica a operação
+    /// SOAP de cada uma, com "+certificado" quando o cliente apresentou o seu.
+    /// </summary>
+    public static string ServicoHttps(string url, List<string> operacoes)
+    {
+        X509Certificate2 certificado = Certificado();
+        ServicePointManager.ServerCertificateValidationCallback = (s, c, cadeia, erros) => true;
+        Uri destino = new Uri(url);
+        TcpListener ouvinte = new TcpListener(IPAddress.Loopback, 0);
+        ouvinte.Start();
+        Thread atende = new Thread(() =>
+        {
+            while (true)
+            {
+                using (TcpClient cliente = ouvinte.AcceptTcpClient())
+                using (SslStream tls = new SslStream(cliente.GetStream(), false, (s, c, cadeia, erros) => true))
+                using (TcpClient servico = new TcpClient(destino.Host, destino.Port))
+                {
+                    tls.AuthenticateAsServer(certificado, true, SslProtocols.Tls12, false);
+                    MemoryStream pedido = new MemoryStream();
+                    byte[] buffer = new byte[65536];
+                    int fim, tamanho = -1;
+                    string texto = "";
+                    while ((fim = texto.IndexOf("\r\n\r\n")) < 0 || pedido.Length < fim + 4 + tamanho)
+                    {
+                        pedido.Write(buffer, 0, tls.Read(buffer, 0, buffer.Length));
+                        texto = Encoding.UTF8.GetString(pedido.ToArray());
+                        Match m = Regex.Match(texto, @"Content-Length: *(\d+)", RegexOptions.IgnoreCase);
+                        tamanho = m.Success ? int.Parse(m.Groups[1].Value) : 0;
+                    }
+                    operacoes.Add(Regex.Match(texto, @"Body>\s*<(?:\w+:)?(\w+)").Groups[1].Value +
+                        (tls.RemoteCertificate != null ? "+certificado" : ""));
+                    // O substituto responde e fecha a conexão, e o cliente não a reaproveita.
+                    texto = Regex.Replace(texto, @"^(Connection|Host):.*\r\n", "", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+                    texto = texto.Insert(texto.IndexOf("\r\n") + 2, "Host: " + destino.Authority + "\r\nConnection: close\r\n");
+                    byte[] repassado = Encoding.UTF8.GetBytes(texto);
+                    servico.GetStream().Write(repassado, 0, repassado.Length);
+                    servico.GetStream().CopyTo(tls);
+                }
+            }
+        });
+        atende.IsBackground = true;
+        atende.Start();
+        return "https://127.0.0.1:" + ((IPEndPoint)ouvinte.LocalEndpoint).Port + destino.AbsolutePath;
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using plugins;
@@ -38,6 +39,21 @@ public class ServicoTests : NoDiretorioTemporario
         Assert.Null(Apoio.Valor(recusada, "Protocolo"));
         Assert.Equal("E99", Apoio.Valor(recusada, "Codigo"));
         Assert.StartsWith("EL01 - ", Apoio.Valor(recusada, "Mensagem"));
+    }
+
+    [Fact]
+    public void EnviaLoteHttpsComCertificado()
+    {
+        List<string> operacoes = new List<string>();
+        string url = Apoio.ServicoHttps(Apoio.Servico(0), operacoes);
+        string aceita = null, semCertificado = null;
+        plugin.BeltaroEnviarLoteRps(Apoio.Lote(Apoio.SENHA, "1"), url, Apoio.Certificado(), ref aceita);
+        plugin.BeltaroEnviarLoteRps(Apoio.Lote(Apoio.SENHA, "2"), url, null, ref semCertificado);
+
+        Assert.Equal("1", Apoio.Valor(aceita, "Protocolo"));
+        Assert.Equal("E88", Apoio.Valor(semCertificado, "Codigo"));
+        // O lote sai com o certificado; quando ele não pode ser posto no proxy, o lote não sai.
+        Assert.Equal(new[] { "autenticarContribuinte", "EnviarLoteRpsEnvio+certificado", "autenticarContribuinte" }, operacoes);
     }
 
     [Fact]

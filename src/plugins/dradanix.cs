@@ -118,8 +118,6 @@ namespace plugins
             RpsServiceService svc2 = new RpsServiceService();
             svc2.Url = url;
 
-            sydavia.loteRpsResposta respNFSe = svc2.EnviarLoteRpsEnvio(enviar.identificacaoPrestador, enviar.hashIdentificador, enviar.arquivo);
-
 
 
             nfsetipos.EnviarLoteRpsResposta nfse2 = new nfsetipos.EnviarLoteRpsResposta();
@@ -136,8 +134,8 @@ namespace plugins
             {
                 Log.WriteLine("Erro ao adiconar o Certificado:" + CertEx.Message);
                 
-                // E88 reports a certificate that could not be attached. It is serialised below in
-                // place of the service's answer.
+                // E88 reports a certificate that could not be attached. The batch is then not sent,
+                // and E88 is serialised below in place of the service's answer.
                 listaRetorno = new nfsetipos.ListaMensagemRetorno();
                 listaRetorno.MensagemRetorno = new nfsetipos.tcMensagemRetorno[1];
                 listaRetorno.MensagemRetorno[0] = new nfsetipos.tcMensagemRetorno();
@@ -152,6 +150,10 @@ namespace plugins
                                   nfsetipos.ItemsChoiceType3.ListaMensagemRetorno;
                 nfse2.Items[0] = listaRetorno;
             }
+
+            // The batch goes out only after the certificate is attached.
+            sydavia.loteRpsResposta respNFSe = listaRetorno == null ?
+                svc2.EnviarLoteRpsEnvio(enviar.identificacaoPrestador, enviar.hashIdentificador, enviar.arquivo) : null;
 
             // A protocol that is non-empty after trimming is the only signal of acceptance.
             // Anything else is reported through the service's message list.
@@ -681,9 +683,10 @@ namespace plugins
             string nomeArq = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item + ".nfse" +
                                 Int64.Parse(numeroNfse).ToString();
 
+            StreamReader sr = null;
             try
             {
-                StreamReader sr = new StreamReader(CaminhoControle(nomeArq));
+                sr = new StreamReader(CaminhoControle(nomeArq));
                 string sNumero = sr.ReadLine();
                 string sSerie = sr.ReadLine();
                 string sTipo = sr.ReadLine();
@@ -734,6 +737,12 @@ namespace plugins
                 listaRetorno.MensagemRetorno[0].Correcao = "Verificar retorno Prefeitura";
                 retorno.Item = listaRetorno;
             }
+            finally
+            {
+                // The control file is released also when one of its lines fails to parse.
+                if (sr != null)
+                    sr.Close();
+            }
 
             // converte retorno para xml
             Stream str = new MemoryStream(512000);
@@ -764,9 +773,10 @@ namespace plugins
                             envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Serie + "." +
                             envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Tipo;
 
+            StreamReader sr = null;
             try
             {
-                StreamReader sr = new StreamReader(CaminhoControle(nomeArq));
+                sr = new StreamReader(CaminhoControle(nomeArq));
                 string sNumero = sr.ReadLine();
                 string sSerie = sr.ReadLine();
                 string sTipo = sr.ReadLine();
@@ -809,6 +819,12 @@ namespace plugins
                 listaRetorno.MensagemRetorno[0].Mensagem = erro.Message;
                 listaRetorno.MensagemRetorno[0].Correcao = "Verificar retorno da Prefeitura";
                 retorno.Item = listaRetorno;
+            }
+            finally
+            {
+                // The control file is released also when one of its lines fails to parse.
+                if (sr != null)
+                    sr.Close();
             }
 
             // converte retorno para xml
@@ -1215,9 +1231,10 @@ namespace plugins
                 dest.ListaRps[i].Status = 1;
 
                 string inscricaoEstadual = "";
-                // ComplementoRps[0] is read without a null check here, so every batch reaching
-                // this point needs at least one RPS complement.
-                if (envio.ComplementoRps[0].InscricaoEstadualTomador != null &&
+                // ComplementoRps[0] is read only when the batch has RPS complements, as for the
+                // taker's city above. Without them the observation stays unset.
+                if (envio.ComplementoRps != null && envio.ComplementoRps.Length > 0 &&
+                   envio.ComplementoRps[0].InscricaoEstadualTomador != null &&
                    !envio.ComplementoRps[0].InscricaoEstadualTomador.Equals(""))
                 {
                     inscricaoEstadual =
@@ -1232,7 +1249,7 @@ namespace plugins
                     envio.ComplementoRps[0].Observacao +
                     " Inscrição Estadual Tomador: " + inscricaoEstadual;
                 }
-                else
+                else if (envio.ComplementoRps != null && envio.ComplementoRps.Length > 0)
                 {
                     dest.ListaRps[i].Observacao =
                     envio.ComplementoRps[0].Observacao;

@@ -7,7 +7,7 @@ namespace sydavia {
     public class RpsServiceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public RpsServiceService() {
-                		this.Url = "http://203.0.113.10:80/nfse-teste/RpsServiceService";
+                		this.Url = "https://203.0.113.10/nfse-teste/RpsServiceService";
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://des36.provider.example:8080/issonline/", ResponseNamespace="http://des36.provider.example:8080/issonline/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
