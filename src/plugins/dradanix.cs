@@ -120,7 +120,7 @@ namespace plugins
 
 
 
-            nfsetipos.EnviarLoteRpsResposta nfse2 = new nfsetipos.EnviarLoteRpsResposta();
+            nfsetipos.EnviarLoteRpsResposta retorno = new nfsetipos.EnviarLoteRpsResposta();
 
             nfsetipos.ListaMensagemRetorno listaRetorno = null;
             try
@@ -144,11 +144,11 @@ namespace plugins
                 listaRetorno.MensagemRetorno[0].Correcao =
                                        "Verificar se certificado esta configurador corretamente no configurador";
                 
-                nfse2.Items = new object[1];
-                nfse2.ItemsElementName = new ItemsChoiceType3[1];
-                nfse2.ItemsElementName[0] =
+                retorno.Items = new object[1];
+                retorno.ItemsElementName = new ItemsChoiceType3[1];
+                retorno.ItemsElementName[0] =
                                   nfsetipos.ItemsChoiceType3.ListaMensagemRetorno;
-                nfse2.Items[0] = listaRetorno;
+                retorno.Items[0] = listaRetorno;
             }
 
             // The batch goes out only after the certificate is attached.
@@ -160,17 +160,17 @@ namespace plugins
             if (listaRetorno == null && respNFSe.numeroProtocolo != null &&
                 respNFSe.numeroProtocolo.Trim().Length > 0)
             {
-                nfse2.Items = new object[3];
-                nfse2.ItemsElementName = new ItemsChoiceType3[3];
-                nfse2.ItemsElementName[0] =
+                retorno.Items = new object[3];
+                retorno.ItemsElementName = new ItemsChoiceType3[3];
+                retorno.ItemsElementName[0] =
                     nfsetipos.ItemsChoiceType3.NumeroLote;
-                nfse2.Items[0] = respNFSe.numeroLote;
-                nfse2.ItemsElementName[1] =
+                retorno.Items[0] = respNFSe.numeroLote;
+                retorno.ItemsElementName[1] =
                     nfsetipos.ItemsChoiceType3.DataRecebimento;
-                nfse2.Items[1] = respNFSe.dataRecebimento;
-                nfse2.ItemsElementName[2] =
+                retorno.Items[1] = respNFSe.dataRecebimento;
+                retorno.ItemsElementName[2] =
                     nfsetipos.ItemsChoiceType3.Protocolo;
-                nfse2.Items[2] = respNFSe.numeroProtocolo;
+                retorno.Items[2] = respNFSe.numeroProtocolo;
 
                 // The control folder is created next to the working directory. All later lookups
                 // in this class go through CaminhoControle into the same folder.
@@ -209,17 +209,17 @@ namespace plugins
                     listaRetorno.MensagemRetorno[i].Correcao =
                                            "Verificar retorno prefeitura";
                 }
-                nfse2.Items = new object[1];
-                nfse2.ItemsElementName = new ItemsChoiceType3[1];
-                nfse2.ItemsElementName[0] =
+                retorno.Items = new object[1];
+                retorno.ItemsElementName = new ItemsChoiceType3[1];
+                retorno.ItemsElementName[0] =
                     nfsetipos.ItemsChoiceType3.ListaMensagemRetorno;
-                nfse2.Items[0] = listaRetorno;
+                retorno.Items[0] = listaRetorno;
             }
 
             // serializa a resposta
             str = new MemoryStream(512000);
             serial = new XmlSerializer(typeof(nfsetipos.EnviarLoteRpsResposta));
-            serial.Serialize(str, nfse2);
+            serial.Serialize(str, retorno);
             str.Seek(0, SeekOrigin.Begin);
 
             byte[] bytResp = new byte[str.Length];
@@ -338,7 +338,7 @@ namespace plugins
                 // Tags are matched by local name in any namespace, so prefixes in the service
                 // answer do not matter.
                 XmlNodeList dt = ret.GetElementsByTagName("dataProcessamento", "*");
-                XmlNodeList tns = ret.GetElementsByTagName("idNota", "*");
+                XmlNodeList idNota = ret.GetElementsByTagName("idNota", "*");
                 XmlNodeList num = ret.GetElementsByTagName("numero", "*");
                 string sCaminho = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." +
                             Int64.Parse(envio.ConsultarLoteRpsEnvio.Protocolo).ToString();
@@ -365,7 +365,7 @@ namespace plugins
                     // Status 4 is fixed here. idNota serves as both the Id and the
                     // CodigoVerificacao, and dataProcessamento fills the emission date, the RPS
                     // date and Competencia.
-                    resposta = "<?xml version=\"1.0\"?><ConsultarLoteRpsResposta xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse Id=\""+ tns[0].InnerText +"\"><Numero>"+ sNomeArqNfse +"</Numero><CodigoVerificacao>"+ tns[0].InnerText +"</CodigoVerificacao>"+
+                    resposta = "<?xml version=\"1.0\"?><ConsultarLoteRpsResposta xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse Id=\""+ idNota[0].InnerText +"\"><Numero>"+ sNomeArqNfse +"</Numero><CodigoVerificacao>"+ idNota[0].InnerText +"</CodigoVerificacao>"+
                         "<DataEmissao>" + dt[0].InnerText + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + sNumero + "</Numero><Serie>" + sSerie + "</Serie>" +
                         "<Tipo>" + sTipo + "</Tipo></IdentificacaoRps><DataEmissao>" + dt[0].InnerText + "</DataEmissao><Status>0</Status></Rps><Competencia>" + dt[0].InnerText + "</Competencia>" +
                         "</InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>";
@@ -384,7 +384,7 @@ namespace plugins
                     sw.WriteLine(dt[0].InnerText);
                     sw.WriteLine(sNomeArqNfse);
                     sw.WriteLine(dt[0].InnerText);
-                    sw.WriteLine(tns[0].InnerText);
+                    sw.WriteLine(idNota[0].InnerText);
                     sw.Close();
                     // Per-invoice file "<cpfcnpj>.nfse<number>", with the number passed through
                     // Int64.Parse. For example "00042" gives "nfse42". BeltaroConsultarNfse
@@ -399,7 +399,7 @@ namespace plugins
                     sw.WriteLine(dt[0].InnerText);
                     sw.WriteLine(sNomeArqNfse);
                     sw.WriteLine(dt[0].InnerText);
-                    sw.WriteLine(tns[0].InnerText);
+                    sw.WriteLine(idNota[0].InnerText);
                     sw.Close();
                 }
                 else
@@ -1155,9 +1155,9 @@ namespace plugins
                             else
                                 numeros = quantidade.ToString().Split('.');
 
-                            int iNaoUsado = Int32.Parse(numeros[0]);
+                            int iQuantidade = Int32.Parse(numeros[0]);
 
-                            destServico.Quantidade = iNaoUsado.ToString();
+                            destServico.Quantidade = iQuantidade.ToString();
 
                             destServico.ValorServico = envio.ComplementoServicos[j].ValorUnitario;
                         }
