@@ -690,7 +690,6 @@ namespace plugins
                 string sNumero = sr.ReadLine();
                 string sSerie = sr.ReadLine();
                 string sTipo = sr.ReadLine();
-                CultureInfo cult = CultureInfo.InvariantCulture;
                 // Convert.ToDateTime uses the current culture. The file holds whatever date text
                 // the service returned, so a culture that cannot parse it falls into the catch.
                 DateTime dtRps = System.Convert.ToDateTime(sr.ReadLine());
@@ -780,7 +779,6 @@ namespace plugins
                 string sNumero = sr.ReadLine();
                 string sSerie = sr.ReadLine();
                 string sTipo = sr.ReadLine();
-                CultureInfo cult = CultureInfo.InvariantCulture;
                 // Same seven-line layout and the same culture-dependent date parsing as the
                 // invoice query.
                 DateTime dtRps = System.Convert.ToDateTime(sr.ReadLine());
@@ -960,11 +958,11 @@ namespace plugins
                 else
                 {
                     dest.ListaRps[i].DadosPrestador.IncentivadorCultural =
-                        (sbyte)infoPrestacaoOrig.IncentivoFiscal;
+                        infoPrestacaoOrig.IncentivoFiscal;
                 }
 
                 dest.ListaRps[i].DadosPrestador.OptanteSimplesNacional =
-                    (sbyte)infoPrestacaoOrig.OptanteSimplesNacional;
+                    infoPrestacaoOrig.OptanteSimplesNacional;
                 
                 // Maps ExigibilidadeISS to NaturezaOperacao: 1 and 4 give 1, 2 and 3 give 3, 5
                 // gives 4, 6 gives 5, and 7 gives 6. Other values leave the field at its default.
